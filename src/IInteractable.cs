@@ -1,0 +1,8 @@
+namespace ALVARO
+{
+    public interface IInteractable
+    {
+        bool IsInteractable { get; set; }
+        void Interact();
+    }
+}

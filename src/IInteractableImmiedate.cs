@@ -1,0 +1,6 @@
+namespace ALVARO
+{
+    public interface IInteractableImmiedate : IInteractable
+    {
+    }
+}
